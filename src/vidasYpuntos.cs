@@ -202,6 +202,7 @@ public Texture senalador;
 
 				PlayerPrefs.SetInt("habilidad", PlayerPrefs.GetInt("habilidad") + habilidad);
 
+				activarSalida = false;
 				Application.LoadLevel(salirHacia);
 			}
 		}
@@ -388,6 +389,7 @@ public Texture senalador;
 
 		if(tiempo <= 0)
 		{
+			perdio = true;
 			if(activarFin==false)
 			{
 				activarFin = true;
