@@ -14,6 +14,9 @@ public static partial class Escenas
 			case "deer":
 				Ciervos();
 				return "loading";
+			case "dino":
+				Dinos();
+				return "menu0";
 		}
 		return null;
 	}

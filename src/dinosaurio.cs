@@ -253,7 +253,7 @@ public class dinosaurio : MonoBehaviour{
 					//gravedad para caer
 					controller.Move(up * -gravity * Time.deltaTime);
 					//mueve hacia adelante
-					controller.Move(- forward * walkSpeed * Time.deltaTime);
+					controller.Move(forward * walkSpeed * Time.deltaTime);
 				}
 				
 				
