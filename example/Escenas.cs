@@ -17,6 +17,9 @@ public static partial class Escenas
 			case "dino":
 				Dinos();
 				return "menu0";
+			case "war":
+				Guerra();
+				return "menu0";
 		}
 		return null;
 	}
