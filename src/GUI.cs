@@ -15,7 +15,10 @@ public class Gui : MonoBehaviour {
 	public float contadorAparecer;	//contador 
 	public float aparecerEnSegundos;	//aparecer a los segundos
 	// Use this for initialization
-	void Start () {	}
+	void Start () {
+		// A lost hunt leaves the time scale at 0, which would keep the buttons from ever appearing.
+		Time.timeScale = 1;
+	}
 	
 	// Update is called once per frame
 	void Update () 

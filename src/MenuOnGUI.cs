@@ -51,6 +51,8 @@ public class MenuOngui : MonoBehaviour {
  		presentar =true;
  		contador = 0;
  		boqueadorBotones=false;
+		// A lost hunt leaves the time scale at 0; the menu runs it again, as the other menus do.
+		Time.timeScale=1;
 		
 		}
 	

@@ -319,6 +319,9 @@ public class CiervosTests
 		Assert.Equal("zonas", Escena);
 		Assert.Equal(1600, PlayerPrefs.GetInt("dinero"));
 		Assert.Equal(4, PlayerPrefs.GetInt("experiencia"));
+		Tocar(40, 20);
+		Segundos(2.1f);
+		Assert.True(Ve("HUNTER VALUES"));
 	}
 
 	[Fact]

@@ -42,6 +42,10 @@ public class GuerraTests
 		Assert.True(vidasYpuntos.vidas <= 0);
 		Assert.True(Ve(" Failed \n"));
 		Assert.Equal(10, PlayerPrefs.GetInt("record"));
+		Tocar(465, 377);
+		Assert.Equal("fin", Escena);
+		Segundos(1.1f);
+		Assert.True(Ve("Return!"));
 	}
 
 	[Fact]
