@@ -29,7 +29,6 @@ namespace UnityEngine
 	public enum ScaleMode
 	{
 		StretchToFill,
-		ScaleAndCrop,
 		ScaleToFit,
 	}
 

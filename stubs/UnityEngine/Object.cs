@@ -43,12 +43,6 @@ namespace UnityEngine
 			get { return gameObject.transform; }
 		}
 
-		public override string name
-		{
-			get { return gameObject.name; }
-			set { gameObject.name = value; }
-		}
-
 		public Component GetComponent(Type type)
 		{
 			return gameObject.GetComponent(type);
@@ -67,11 +61,6 @@ namespace UnityEngine
 		public AudioSource audio
 		{
 			get { return GetComponent<AudioSource>(); }
-		}
-
-		public Rigidbody rigidbody
-		{
-			get { return GetComponent<Rigidbody>(); }
 		}
 	}
 
