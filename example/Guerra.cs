@@ -8,7 +8,9 @@ public static partial class Escenas
 		Motor.Registrar("menu0", () => Menu("mapa"));
 		Motor.Registrar("mapa", () =>
 		{
-			Menu("menu0").noBotonPlay = true;
+			MenuOngui mapa = Menu(null);
+			mapa.noBotonPlay = true;
+			mapa.salirHacia = "menu0";
 			Poner<selectorNiveles>(Objeto("marcador", new Vector3(0, 0, 10))).irAnivel = "batalla";
 		});
 		Motor.Registrar("batalla", Batalla);

@@ -128,6 +128,16 @@ public class GuerraTests
 	}
 
 	[Fact]
+	public void TheAdsExitAnswerOnTheMapLeadsToTheMainMenu()
+	{
+		Iniciar("war", "mapa");
+		Motor.Buscar("menu").SendMessage("appExitCallback", true);
+		Cuadros(1);
+		Assert.Equal("menu0", Escena);
+		Assert.False(Motor.salio);
+	}
+
+	[Fact]
 	public void TheLifeBarIsHeldWithin0And100()
 	{
 		Iniciar("war", "batalla");
