@@ -6,6 +6,17 @@ using static Juego;
 // The dinosaur game's jobs, through its scenes as the start builds them.
 public class DinosTests
 {
+	// PLAY NOW, the scope and three shots at the T-rex ahead.
+	static void MatarTrex()
+	{
+		Apuntar();
+		for (int i = 0; i < 3; i++)
+		{
+			Disparar();
+			Segundos(0.5f);
+		}
+	}
+
 	[Fact]
 	public void GunSheetShowsTheM82AndLeadsToTheArmoryTheLevelsAndBack()
 	{
@@ -139,12 +150,7 @@ public class DinosTests
 	{
 		Iniciar("dino", "hunterLevel0");
 		PlayerPrefs.SetInt("experiencia", 2);
-		Apuntar();
-		for (int i = 0; i < 3; i++)
-		{
-			Disparar();
-			Segundos(0.5f);
-		}
+		MatarTrex();
 		Assert.False(Ve(" Great hunt\n"));
 		Segundos(2);
 		Assert.True(Ve(" Great hunt\n"));
@@ -161,12 +167,7 @@ public class DinosTests
 	{
 		Iniciar("dino", "hunterLevel0");
 		PlayerPrefs.SetInt("habHastaNivel", 5);
-		Apuntar();
-		for (int i = 0; i < 3; i++)
-		{
-			Disparar();
-			Segundos(0.5f);
-		}
+		MatarTrex();
 		Segundos(2);
 		Tocar(370, 377);
 		Assert.Equal(5, PlayerPrefs.GetInt("habHastaNivel"));
