@@ -179,7 +179,7 @@ namespace UnityEngine
 			Mover(Objetos());
 
 			Pantalla.elementos.Clear();
-			foreach (MonoBehaviour s in Scripts(Objetos()))
+			foreach (MonoBehaviour s in scripts)
 				if (s.iniciado && Activo(s))
 				{
 					Pantalla.Preparar();
