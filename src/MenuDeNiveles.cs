@@ -131,14 +131,12 @@ public class MenuDeNiveles : MonoBehaviour {
 		}//fin de:if(PlayerPrefs.GetInt("habilidad")<1000)
 		else {//inicio de:if(PlayerPrefs.GetInt("habilidad")<1000)else
 			//imagen nivel 4
-			if( GUI.Button(new Rect(hubicacionHboton3+250, (hubicacionVboton3-40) -verticalZonas, imagenNivel4.width, imagenNivel4.height) ,imagenNivel4, GUIStyle.none ))  	
+			if( GUI.Button(new Rect(hubicacionHboton3+250, (hubicacionVboton3-40) +hubicVerGeneral -verticalZonas, imagenNivel4.width, imagenNivel4.height) ,imagenNivel4, GUIStyle.none ))  	
 				{//inicio de:imagen nivel 4
-					// Zone 4 stores zonaElegida 4 but loads the irAnivel3 scene, so both zones use
-					// the same scene name.
 					sonidoCamara.huboDisparo =true;
 					PlayerPrefs.SetInt("zonaElegida",4);
 					cartelLoading=true;
-					Application.LoadLevel(irAnivel3);
+					Application.LoadLevel(irAnivel4);
 				}//fin de:imagen nivel 4
 		
 		}//fin de:if(PlayerPrefs.GetInt("habilidad")<1000)else
@@ -205,7 +203,7 @@ public class MenuDeNiveles : MonoBehaviour {
 		
 		
 		// Zones C and D are always drawn grey here; the white copies further down are drawn over
-		// them once the player reaches the higher thresholds.
+		// them once they unlock.
 		GUI.color = Color.grey;
 		//nivel 3
 	
@@ -238,29 +236,27 @@ public class MenuDeNiveles : MonoBehaviour {
 		
 		
 		//para habilitar los niveles3y4 en blanco como muestra
-			if(PlayerPrefs.GetInt("habilidad")>=1000) {
-				// Redraws zone C caption in white over the grey one when habilidad is 1000 or
-				// more; this caption shows 1000 while the unlock above uses 250.
+			if(PlayerPrefs.GetInt("habilidad")>=250) {
+				// Redraws zone C caption in white over the grey one once zone C is unlocked.
 				GUI.color = Color.white;
 				//nivel 3
 				
 				GUI.DrawTexture ( new Rect(    75, (190) +hubicVerGeneral  -verticalZonas -90 +4	,170, 80), fondoOscuro) ;
 				GUI.Label (new Rect ( 80, 190+hubicVerGeneral  -verticalZonas-90 , 500, 50 ), "ZONE C" );
 				GUI.color = Color.white;
-				GUI.Label (new Rect ( 80, 100+hubicVerGeneral  -verticalZonas+50 , 500, 50 ), "       -hard-\n Ability: 1000", guiSkin2);
-			}//fin de:if(PlayerPrefs.GetInt("habilidad")>=1000) {
+				GUI.Label (new Rect ( 80, 100+hubicVerGeneral  -verticalZonas+50 , 500, 50 ), "       -hard-\n Ability: 250", guiSkin2);
+			}//fin de:if(PlayerPrefs.GetInt("habilidad")>=250) {
 			
-			// Zone D white caption needs 3500, a higher value than the 1000 that unlocks its
-			// button.
-			if(PlayerPrefs.GetInt("habilidad")>=3500 ) {
+			// Zone D white caption, once its button is unlocked.
+			if(PlayerPrefs.GetInt("habilidad")>=1000 ) {
 				//nivel 4
 				
 				GUI.color = Color.white;
 				GUI.DrawTexture ( new Rect(    340, (75) +hubicVerGeneral  -verticalZonas +5	,170, 80), fondoOscuro) ;
 				GUI.Label (new Rect ( 340, 75+hubicVerGeneral  -verticalZonas , 500, 50 ), "ZONE D" );
 				GUI.color = Color.white;
-				GUI.Label (new Rect ( 350, 115+hubicVerGeneral  -verticalZonas , 500, 50 ), "   -hard-\n Ability: 3500", guiSkin2);
-			}//fin de:if(PlayerPrefs.GetInt("habilidad")>=3500 ) {
+				GUI.Label (new Rect ( 350, 115+hubicVerGeneral  -verticalZonas , 500, 50 ), "   -hard-\n Ability: 1000", guiSkin2);
+			}//fin de:if(PlayerPrefs.GetInt("habilidad")>=1000 ) {
 			
 		GUILayout.EndArea();
 	}//fin de:void OnGUI ()

@@ -126,6 +126,7 @@ public class CiervosTests
 
 		Iniciar("deer", "zonas");
 		PlayerPrefs.SetInt("habilidad", 1000);
+		De<MenuDeNiveles>("zonas").irAnivel3 = "menu0";
 		Cuadros(1);
 		Tocar(370, 100);
 		Assert.Equal(4, PlayerPrefs.GetInt("zonaElegida"));
