@@ -67,6 +67,19 @@ public float barrafloat;
 		if(Input.GetKeyDown(KeyCode.Escape)){
 			Application.LoadLevel("menu0");
 		}
+	/////Que ninguna barra pase de 150 pixeles
+		if(valorPower > 150){
+			valorPower = 150;
+		}
+		if(valorSpeed > 150){
+			valorSpeed = 150;
+		}
+		if(valorDistancia > 150){
+			valorDistancia = 150;
+		}
+		if(valorMira > 150){
+			valorMira = 150;
+		}
 		//compruebo que el valor de variables sea menor al valor que tenemos en
 		//player prefs y guardar este ultimo valor en esa variable
 		if(PlayerPrefs.GetInt("powerArma1") < valorPower){
@@ -80,19 +93,6 @@ public float barrafloat;
 		}
 		if(PlayerPrefs.GetInt("miraArma1") < valorMira){
 			PlayerPrefs.SetInt("miraArma1", valorMira);
-		}
-	/////Que ninguna barra pase de 150 pixeles
-		if(valorPower > 150){
-			valorPower = 150;
-		}
-		if(valorSpeed > 150){
-			valorSpeed = 150;
-		}
-		if(valorDistancia > 150){
-			valorDistancia = 150;
-		}
-		if(valorMira > 150){
-			valorMira = 150;
 		}
 	}
 	
@@ -138,7 +138,7 @@ public float barrafloat;
 		GUI.Label(new Rect(500,50,300,50),"+Power $" + dineroCuestaPower);
 		if(GUI.Button(new Rect(660,50,40,40),">")){
 				//comparo que tenga la plata para comprar el power
-				if(PlayerPrefs.GetInt("dinero") > dineroCuestaPower){
+				if(PlayerPrefs.GetInt("dinero") > dineroCuestaPower && valorPower < 150){
 					//hago que suene la plata al restarme el power
 					sonidoCamara.huboPerdidaDinero = true;
 					//resto la plata para el power
@@ -157,7 +157,7 @@ public float barrafloat;
 		GUI.Label(new Rect(500,60+posArrayBotonesV,300,50),"+Speed $" + dineroCuestaSpeed);
 		if(GUI.Button(new Rect(660,60+posArrayBotonesV,40,40),">")){
 			//comparo que tenga la plata para comprar el speed
-				if(PlayerPrefs.GetInt("dinero") > dineroCuestaSpeed){
+				if(PlayerPrefs.GetInt("dinero") > dineroCuestaSpeed && valorSpeed < 150){
 					sonidoCamara.huboPerdidaDinero = true;
 					PlayerPrefs.SetInt("dinero", (PlayerPrefs.GetInt("dinero"))- dineroCuestaSpeed);
 					valorSpeed += 15;
@@ -171,7 +171,7 @@ public float barrafloat;
 			GUI.Label(new Rect(475,60+posArrayBotonesV*2,300,50),"+distance $" + dineroCuestaDistancia);
 		if(GUI.Button(new Rect(660,60+posArrayBotonesV*2,40,40),">")){
 			//comparo que tenga la plata para comprar la distancia
-				if(PlayerPrefs.GetInt("dinero") > dineroCuestaDistancia){
+				if(PlayerPrefs.GetInt("dinero") > dineroCuestaDistancia && valorDistancia < 150){
 					sonidoCamara.huboPerdidaDinero = true;
 					PlayerPrefs.SetInt("dinero", (PlayerPrefs.GetInt("dinero"))- dineroCuestaDistancia);
 					valorDistancia += 15;
@@ -185,7 +185,7 @@ public float barrafloat;
 		GUI.Label(new Rect(510,60+posArrayBotonesV*3,300,50),"+sight $" + dineroCuestaMira);
 		if(GUI.Button(new Rect(660,60+posArrayBotonesV*3,40,40),">")){
 			//comparo que tenga la plata para comprar la mira
-				if(PlayerPrefs.GetInt("dinero") > dineroCuestaMira){
+				if(PlayerPrefs.GetInt("dinero") > dineroCuestaMira && valorMira < 150){
 					sonidoCamara.huboPerdidaDinero = true;
 					PlayerPrefs.SetInt("dinero", (PlayerPrefs.GetInt("dinero"))- dineroCuestaMira);
 					valorMira += 15;

@@ -53,6 +53,13 @@ public class DinosTests
 		Cuadros(1);
 		Assert.Equal(200, PlayerPrefs.GetInt("dinero"));
 		Assert.Equal(0, PlayerPrefs.GetInt("speedArma1"));
+
+		PlayerPrefs.SetInt("powerArma1", 150);
+		Motor.Cargar("armeria");
+		Tocar(730, 110);
+		Cuadros(1);
+		Assert.Equal(200, PlayerPrefs.GetInt("dinero"));
+		Assert.Equal(150, PlayerPrefs.GetInt("powerArma1"));
 		Tocar(75, 20);
 		Assert.Equal("menu0", Escena);
 		Motor.Cargar("armeria");
