@@ -6,6 +6,7 @@ public class enemigo : MonoBehaviour {
 	public GameObject sangre;
 	public float tiempoVida;
 	public Transform jugador;	
+	public bool muere = false;
 
 	void Start () {
 	
@@ -15,9 +16,9 @@ public class enemigo : MonoBehaviour {
 		jugador = BOTONERACAMARA.posicionJugador;
 		transform.LookAt(jugador);
 		tiempoVida += Time.deltaTime;
-		// After 15 seconds alive the enemy costs one life and raises the hit flag before removing
-		// itself.
-		if(tiempoVida >= 15)
+		// After 15 seconds alive, unless it was tapped, the enemy costs one life and raises the hit
+		// flag before removing itself.
+		if(tiempoVida >= 15 && muere == false)
 		{
 			vidasYpuntos.vidas--;
 			vidasYpuntos.meDieron=true;
@@ -32,11 +33,15 @@ public class enemigo : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
+		if(muere == false)
+		{
+		muere = true;
 		GameObject clone = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
 		clone.name = "sangre";
 		sonidoCamara.huboMuerteEnem = true;
-		// Removal waits 0.5 seconds after the click.
+		// Removal waits 0.5 seconds after the first click.
 		Destroy(this.gameObject, 0.5f);
+		}
 	}
 
 }

@@ -62,9 +62,8 @@ public class soldadoEnemigo : MonoBehaviour
 
 	public void OnTriggerEnter(Collider collisionInfo)
 	{
-		// A player bullet stops running and shooting and scores 10; repeated hits score again
-		// because nothing checks muere.
-		if(collisionInfo.gameObject.tag=="balaJugador")
+		// A player bullet stops running and shooting and scores 10, once.
+		if(collisionInfo.gameObject.tag=="balaJugador" && !muere)
 		{
 		dispara=false;
 		correHaciaJugador=false;
@@ -73,9 +72,9 @@ public class soldadoEnemigo : MonoBehaviour
 		vidasYpuntos.puntos=vidasYpuntos.puntos+10;
 		vidasYpuntos.ciervosMuertos++;
 	    }
-		// Entering the near-player zone switches from running to shooting for good; the soldier
-		// never runs again.
-		if(collisionInfo.gameObject.tag=="JugadorCerca")
+		// Entering the near-player zone alive switches from running to shooting for good; the
+		// soldier never runs again.
+		if(collisionInfo.gameObject.tag=="JugadorCerca" && !muere)
 		{
 		
 		correHaciaJugador=false;

@@ -49,7 +49,7 @@ public class GuerraTests
 	}
 
 	[Fact]
-	public void AHuntersBulletKillsASoldierForTenPoints()
+	public void AHuntersBulletKillsASoldierForTenPointsAndTheDeadOneNeverShoots()
 	{
 		Iniciar("war", "batalla");
 		Apuntar();
@@ -59,6 +59,9 @@ public class GuerraTests
 		Assert.Equal("MG_Die_on_back", De<Animation>("enemigooo").reproduce);
 		Assert.Equal(10, vidasYpuntos.puntos);
 		Assert.Equal(1, vidasYpuntos.ciervosMuertos);
+		Tecla("a", 150);
+		Assert.Equal("MG_Die_on_back", De<Animation>("enemigooo").reproduce);
+		Assert.Null(Motor.Buscar("balazo"));
 	}
 
 	[Fact]
