@@ -189,6 +189,8 @@ public Texture senalador;
 
 			if(GUI.Button(new Rect(245,205,120,40), "NO"))
 			{
+				// The start message and the win panel keep the hunt frozen behind the dialog.
+				if(mostrarMensajeInicio == false && ganoCartel == false)
 				Time.timeScale=1;
 				activarSalida = false;
 			}
