@@ -318,9 +318,9 @@ public class dinosaurio : MonoBehaviour{
 	
 	/////////onTriggerStay : xej si esta dentro del trigger que baje de puntaje y muera
 	public virtual void OnTriggerStay ( Collider collisionInfo  ){
-		if(collisionInfo.gameObject.tag == "jugador"){
-			// After 3 one-second intervals of contact the hunter loses, and the end flag is raised
-			// only once.
+		if(collisionInfo.gameObject.tag == "jugador" && muere == false){
+			// After 3 one-second intervals of contact with a living dino the hunter loses, and the
+			// end flag is raised only once.
 			if(cantGritos < 3){
 				contadorGritos += Time.deltaTime;
 				if (contadorGritos > 1){

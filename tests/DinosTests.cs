@@ -125,7 +125,7 @@ public class DinosTests
 	}
 
 	[Fact]
-	public void ATrexEatingTheHunterFor3SecondsLosesTheHunt()
+	public void ATrexEatingTheHunterFor3SecondsLosesTheHuntUnlessItIsKilledFirst()
 	{
 		Iniciar("dino", "hunterLevel0");
 		Cuadros(1);
@@ -136,6 +136,16 @@ public class DinosTests
 		Segundos(3);
 		Assert.True(Ve(" Failed \n"));
 		Assert.Equal(0, Time.timeScale);
+
+		Iniciar("dino", "hunterLevel0");
+		Cuadros(1);
+		Tocar(420, 370);
+		Segundos(10.5f);
+		MatarTrex();
+		Assert.Equal(1, vidasYpuntos.dinosMuertos);
+		Segundos(2);
+		Assert.False(vidasYpuntos.perdio);
+		Assert.True(Ve(" Great hunt\n"));
 	}
 
 	[Fact]
