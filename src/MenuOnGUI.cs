@@ -136,8 +136,6 @@ public class MenuOngui : MonoBehaviour {
 	//funcion del script que se hace completamente continua cada frame es decir que la compilacion procesos nose deja de hacer nunca 
 	void Update () {
 		
-	  bool si=true;
-		
 		contador +=Time.deltaTime;
 		if(habilitoContador)
 		{
@@ -148,7 +146,7 @@ public class MenuOngui : MonoBehaviour {
 		}//fin de:if(habilitoContador)
 			
 		
-		if(presentar==si)
+		if(presentar==true)
 		  {//primer espacio tiempo
 			
 		    // After two seconds of intro the static presentar is cleared, and barraTripleValores

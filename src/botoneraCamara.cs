@@ -47,7 +47,6 @@ public class BOTONERACAMARA : MonoBehaviour {
 	
 	//dibuja en la pantalla con esta funcion oficial comando obligado que se requiere en cada uno para que se puedan implementar las texturas de fondo
 	void OnGUI () {
-		bool si = true;
 		//INICIO de la funcion para redimensionar segun sea la pantalla en todos sus aspectos
 		float rx= Screen.width/800f;
 		float ry= Screen.height/480f;
@@ -59,7 +58,7 @@ public class BOTONERACAMARA : MonoBehaviour {
 		//FIN de la funcion para redimensionar segun sea la pantalla en todos sus aspectos
 		
 		
-		if(visibilidadBotones.botonesVisibles == si)
+		if(visibilidadBotones.botonesVisibles == true)
 			     {
 			// The pause arrow appears only while agua and tiempo are above zero; pressing it
 			// freezes the game through Time.timeScale 0.
@@ -171,7 +170,7 @@ public class BOTONERACAMARA : MonoBehaviour {
 						
 			}//FIN DE IF(ACTIVAR SALIDA)
 			
-		}//fin de:if(visibilidadBotones.botonesVisibles == si)
+		}//fin de:if(visibilidadBotones.botonesVisibles == true)
 			
 			
 			
@@ -182,15 +181,14 @@ public class BOTONERACAMARA : MonoBehaviour {
 		}
 	
 	void Update () {
-		bool si = true;
 		escalaBoton+=5*Time.deltaTime;
 		// Wraps escalaBoton back to 0 past 5, giving a one second pulse loop.
 		if(escalaBoton>5) escalaBoton =0;
 		
 		posicionJugador = gameObject.transform;//para conocer la posicion del jugador
 		//funcion del temporizador del apuntador del ciervo
-		 if(temporizar ==si)
-		 {//inicio de:if(temporizar ==si)
+		 if(temporizar ==true)
+		 {//inicio de:if(temporizar ==true)
 		 	tiempo +=Time.deltaTime;
 		 	// The deer pointer stays visible three seconds after temporizar is set, then it is
 		 	// hidden and the timer reset.
@@ -200,6 +198,6 @@ public class BOTONERACAMARA : MonoBehaviour {
 		 		tiempo = 0;
 		 		apuntadorCiervo.SetActiveRecursively (false);
 		 	  }//FIN DE:if(tiempo>3)
-		 }//fin de:if(temporizar ==si)
+		 }//fin de:if(temporizar ==true)
 	}// FIN DE UPDATE
 }//fin de clase

@@ -68,8 +68,6 @@ public class dinosaurio : MonoBehaviour{
 	/////////////////////////////////////////////Update
 	// Update is called once per frame
 	public virtual void  Update (){
-		// Constant true, so "mata == isControllable" below just tests whether mata is set.
-		bool isControllable = true;
 		// A CharacterController is required; without one, Move throws.
 		CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
 		//vector donde mira el dino
@@ -130,7 +128,7 @@ public class dinosaurio : MonoBehaviour{
 				if(ataca){
 					// Once the dino has touched the hunter it stays in place eating instead of
 					// running.
-					if(mata == isControllable){
+					if(mata == true){
 						animation.Play("Eating");
 					}
 					else{
@@ -230,7 +228,7 @@ public class dinosaurio : MonoBehaviour{
 				
 				///ataca
 				if(ataca){
-					if(mata == isControllable){
+					if(mata == true){
 						animation.Play("Allosaurus_Attack01");
 					}
 					else{

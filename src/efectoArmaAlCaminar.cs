@@ -20,7 +20,6 @@ public float rotacion;
 	// Update is called once per frame
 	void  Update () 
 	{
-		bool m =true;
 // Wraps the sine phase so it never grows without bound; a reset to 0 jumps the weapon back to its
 // base x.
 if(paraSen >10)		
@@ -30,7 +29,7 @@ paraSen=0;
 	
 		// rotarArma is static, so one request swings every weapon using this script; it is cleared
 		// at once and must be set again each frame to keep swinging.
-		if(rotarArma==m &&  rotacion < rotacionMax)
+		if(rotarArma==true &&  rotacion < rotacionMax)
 		{	
 			rotarArma=false;
 			rotacion+=20*Time.deltaTime;

@@ -20,8 +20,6 @@ public class generadorEnemigos : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool aux = true;
-
 		contador3 += Time.deltaTime;
 	
 
@@ -42,7 +40,7 @@ public class generadorEnemigos : MonoBehaviour {
 			{
 				contador2 = 0;
 			
-				if (habilitoEnvio == aux)
+				if (habilitoEnvio == true)
 				{
 				GameObject clone = (GameObject)Instantiate(enemigo, transform.position, transform.rotation);
 				clone.name = "Enemigo";

@@ -20,7 +20,7 @@ public class generadorEnemigosNuev : MonoBehaviour
 		segundero+=Time.deltaTime;
 		// The first spawn waits tiempoPrimerEnvio seconds; the timer is then preloaded to
 		// generarCadaSeg so the next check spawns immediately.
-		if(espera==(true) && segundero >tiempoPrimerEnvio)
+		if(espera==true && segundero >tiempoPrimerEnvio)
 		{
 			espera=false;
 			segundero=generarCadaSeg;

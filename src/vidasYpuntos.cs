@@ -164,8 +164,6 @@ public Texture senalador;
 
 	void OnGUI()
 	{
-		bool aux = true;
-
 	// The GUI is laid out for 800x480 and scaled to fit the screen. For example, a 1600x960 screen
 	// gives rx = ry = 2.
 	float rx = Screen.width / 800.0f;
@@ -225,7 +223,7 @@ public Texture senalador;
 
 			// These buttons show only while visibilidadBotones.botonesVisibles is true, which
 			// activarBotones sets.
-			if(visibilidadBotones.botonesVisibles == aux)
+			if(visibilidadBotones.botonesVisibles == true)
 			{
 				if(GUI.Button(new Rect(165,257,200,40), "Go Home"))
 				{
@@ -265,7 +263,7 @@ public Texture senalador;
 
 			GUI.color = Color.white;
 
-			if(visibilidadBotones.botonesVisibles == aux)
+			if(visibilidadBotones.botonesVisibles == true)
 			{
 				if(GUI.Button(new Rect(190,257,120,40), "Next"))
 				{
