@@ -72,7 +72,6 @@ public class dinosaurio : MonoBehaviour{
 		CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
 		//vector donde mira el dino
 		Vector3 forward = transform.TransformDirection(Vector3.forward);
-		Vector3 right = transform.TransformDirection(Vector3.right);
 		Vector3 up = transform.TransformDirection(Vector3.up);
 		//si soy dino1------------------------------t-rex
 		if(soyDinoTREX){//1---------------------------------------

@@ -21,8 +21,6 @@ public class soldadoEnemigo : MonoBehaviour
 		// Looked up every frame; the object must carry a CharacterController or Move fails.
 		CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
 		var forward = transform.TransformDirection(Vector3.forward);
-		var right = transform.TransformDirection(Vector3.right);
-		var up = transform.TransformDirection(Vector3.up);
 
 		if (correHaciaJugador)
 		{
