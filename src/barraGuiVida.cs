@@ -19,13 +19,13 @@ public class barraGuiVida : MonoBehaviour
 		
 		
 		// Widths are doubled, so a 100-point value draws 200 virtual units wide.
-		GUI.DrawTexture(new Rect((float)hubicacionHorizBarra, (float)hubicacionVertBarra, (float)largobarra*2, (float)anchoBarra*2), TexturaAbajo);
+		GUI.DrawTexture(new Rect(hubicacionHorizBarra, hubicacionVertBarra, largobarra*2, anchoBarra*2), TexturaAbajo);
 		
-		GUI.DrawTexture(new Rect((float)hubicacionHorizBarra, (float)hubicacionVertBarra, (float)cantVida*2, (float)anchoBarra*2), TexturaArriba);
+		GUI.DrawTexture(new Rect(hubicacionHorizBarra, hubicacionVertBarra, cantVida*2, anchoBarra*2), TexturaArriba);
 		
 
 		// Icon sits 25 units left of and 5 units above the bar.
-		GUI.DrawTexture(new Rect((float)hubicacionHorizBarra-25, (float)hubicacionVertBarra-5, (float)30, (float)30), tipito);
+		GUI.DrawTexture(new Rect(hubicacionHorizBarra-25, hubicacionVertBarra-5, 30, 30), tipito);
 		GUI.skin = menuSkinChico;
 		GUI.color=Color.yellow;
 		GUI.Label(new Rect(hubicacionHorizBarra+40, hubicacionVertBarra+13, 400, 100), titulo);

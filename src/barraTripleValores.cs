@@ -23,22 +23,22 @@ public class barraTripleValores : MonoBehaviour
 		// to false.
 		if(mostrarBarra)
 		{
-		GUI.DrawTexture(new Rect ((float) hubicacionHorizBarra, (float) hubicacionVertBarra,  (float) largobarra, (float) anchoBarra), TexturaAbajo);
+		GUI.DrawTexture(new Rect (hubicacionHorizBarra, hubicacionVertBarra,  largobarra, anchoBarra), TexturaAbajo);
 		GUI.Label(new Rect(hubicacionHorizBarra-190, hubicacionVertBarra+8, 350, 100), "Ability:");
 		// Fill widths are a third of the stored value; 0 ability still gives (0+110)*0.33, about
 		// 36 units.
-		GUI.DrawTexture(new Rect ((float) hubicacionHorizBarra, (float) hubicacionVertBarra+8, valorBarra1*0.33f, (float) anchoBarra*0.33f), TexturaCarga1);
+		GUI.DrawTexture(new Rect (hubicacionHorizBarra, hubicacionVertBarra+8, valorBarra1*0.33f, anchoBarra*0.33f), TexturaCarga1);
 		
 		GUI.Label(new Rect(hubicacionHorizBarra-190, hubicacionVertBarra+45, 350, 100), "Experience:");
-		GUI.DrawTexture(new Rect ((float) hubicacionHorizBarra, (float) hubicacionVertBarra+42, valorBarra2*0.33f, (float) anchoBarra*0.33f), TexturaCarga1);
+		GUI.DrawTexture(new Rect (hubicacionHorizBarra, hubicacionVertBarra+42, valorBarra2*0.33f, anchoBarra*0.33f), TexturaCarga1);
 		
 		GUI.Label(new Rect(hubicacionHorizBarra-190, hubicacionVertBarra+80, 350, 100), "Equipment:");
-		GUI.DrawTexture(new Rect ((float) hubicacionHorizBarra, (float) hubicacionVertBarra+80, valorBarra3*0.33f, (float) anchoBarra*0.33f), TexturaCarga1);
+		GUI.DrawTexture(new Rect (hubicacionHorizBarra, hubicacionVertBarra+80, valorBarra3*0.33f, anchoBarra*0.33f), TexturaCarga1);
 		
 	
 	
 		// The top texture is drawn after the fills so it frames them.
-		GUI.DrawTexture ( new Rect ((float) hubicacionHorizBarra, (float) hubicacionVertBarra, (float) largobarra, (float) anchoBarra), TexturaArriba);
+		GUI.DrawTexture ( new Rect (hubicacionHorizBarra, hubicacionVertBarra, largobarra, anchoBarra), TexturaArriba);
 
 		GUI.skin = skinTitulo;
 		GUI.color = Color.white;
