@@ -30,8 +30,8 @@ public class generadorEnemigosNuev : MonoBehaviour
 		if(!espera && segundero>generarCadaSeg )
 		{
 			segundero=0;
-		   GameObject moneda =(GameObject) Instantiate(enemigo, transform.position, transform.rotation);
-	       moneda.name = "enemigooo";
+		   GameObject clone =(GameObject) Instantiate(enemigo, transform.position, transform.rotation);
+	       clone.name = "enemigooo";
 		}
 	}
 	

@@ -19,8 +19,8 @@ public class objetoExplosivo : MonoBehaviour {
 		clone.name ="boom";
 		// This object spawns where the clicked object stood; enemies touching anything tagged
 		// radioMuerte destroy themselves.
-		GameObject citofuk = (GameObject)Instantiate(radioMuert, transform.position, transform.rotation);
-		citofuk.name ="muerteRadio";
+		GameObject muerteRadio = (GameObject)Instantiate(radioMuert, transform.position, transform.rotation);
+		muerteRadio.name ="muerteRadio";
 		sonidoCamara.huboExplosion = true;
 		
 		Destroy(this.gameObject);
