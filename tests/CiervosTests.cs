@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Juego;
 
-// The deer game's jobs, through its scenes as the start builds them.
+// The deer game, through its scenes as the start builds them.
 public class CiervosTests
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Juego;
 
-// The dinosaur game's jobs, through its scenes as the start builds them.
+// The dinosaur game, through its scenes as the start builds them.
 public class DinosTests
 {
 	// PLAY NOW, the scope and three shots at the T-rex ahead.

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Juego;
 
-// The soldier game's jobs, through its scenes as the start builds them.
+// The soldier game, through its scenes as the start builds them.
 public class GuerraTests
 {
 	[Fact]
